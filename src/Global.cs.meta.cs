@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Declares no members and holds no state.
+/// </summary>
+public class Global {
+}
