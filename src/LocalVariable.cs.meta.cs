@@ -84,8 +84,10 @@ public class LocalVariable : MonoBehaviour  {
 		print ("abc");
 		// This works only in an Android build, and the current activity must provide
 		// showFullAdsNormal or the call fails.
-		AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
-		jo.Call ("showFullAdsNormal");
+		using(AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+		using(AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+		{
+			jo.Call ("showFullAdsNormal");
+		}
 	}
 }

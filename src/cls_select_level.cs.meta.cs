@@ -51,8 +51,8 @@ public class cls_select_level_ctrl : MonoBehaviour {
 			btnPrevious.enabled = false;
 			btnPrevious.GetComponentInChildren<CanvasRenderer>().SetAlpha(0f);
 
-			btnNext.enabled = true;
-			btnNext.GetComponentInChildren<CanvasRenderer>().SetAlpha(1f);
+			btnNext.enabled = _max_page>1;
+			btnNext.GetComponentInChildren<CanvasRenderer>().SetAlpha(_max_page>1 ? 1f : 0f);
 
 		}
 		else if(_page==_max_page-1)
@@ -77,17 +77,13 @@ public class cls_select_level_ctrl : MonoBehaviour {
 
 		GameObject Page = new GameObject();
 
-		cls_page[] cls_Pages = FindObjectsOfType<cls_page>();
-		foreach(cls_page cls_Page in cls_Pages)
-		{
-			iTween.ScaleFrom(cls_Page.gameObject,Vector3.one, 0.5F);
-		}
 		Page.name = "Page"+_page;
 		cls_page cls_page = Page.AddComponent<cls_page>();
 		cls_page._go_btn_level = _go_btn_level;
 		cls_page._id = _page;
 		cls_page._max_complete = _current_level;
 		cls_page._max_level = _max_level;
+		iTween.ScaleFrom(Page,Vector3.one, 0.5F);
 
 	}
 	void Destroy_Page()

@@ -172,11 +172,12 @@ namespace UnityEngine
 		public void PlayOneShot(AudioClip _clip) { System.Console.WriteLine("PlayOneShot " + _clip.name); }
 	}
 
-	public class AndroidJavaObject {
+	public class AndroidJavaObject : System.IDisposable {
 		string _path;
 		public AndroidJavaObject(string _className) { _path = _className; }
 		public T GetStatic<T>(string _field) { return (T)(object)new AndroidJavaObject(_path + "." + _field); }
 		public void Call(string _method) { System.Console.WriteLine(_path + "." + _method); }
+		public void Dispose() { }
 	}
 
 	public class AndroidJavaClass : AndroidJavaObject {
