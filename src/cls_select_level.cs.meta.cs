@@ -95,7 +95,7 @@ public class cls_select_level_ctrl : MonoBehaviour {
 		}
 	}
 
-	void Change_level(int value)
+	void Change_page(int value)
 	{
 		StartCoroutine(change(value));
 	}
@@ -121,12 +121,12 @@ public class cls_select_level_ctrl : MonoBehaviour {
 	public void onClickPrevious(UnityEngine.UI.Button bt)
 	{
 		PlaySoundClick();
-		Change_level(-1);
+		Change_page(-1);
 	}
 	public void onClickNext(UnityEngine.UI.Button bt)
 	{
 		PlaySoundClick();
-		Change_level(1);
+		Change_page(1);
 	}
 	public void onClickBack(UnityEngine.UI.Button bt)
 	{
